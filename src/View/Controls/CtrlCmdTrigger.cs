@@ -1,0 +1,14 @@
+using Scada.Forms;
+using Scada.Server.Modules.ModAutoControl.Config;
+
+namespace Scada.Server.Modules.ModAutoControl.View.Controls
+{
+    // SKELETON: replaced by the real control.
+    internal class CtrlCmdTrigger : UserControl
+    {
+        public CmdTriggerConfig TriggerConfig { get; set; }
+        public Scada.Data.Models.ConfigDataset ConfigDataset { get; set; }
+        public void SetFocus() { }
+        public event EventHandler<ObjectChangedEventArgs> ObjectChanged;
+    }
+}
