@@ -4,6 +4,9 @@ using Scada.Data.Models;
 using Scada.Lang;
 using Scada.Server.Modules.ModAutoControl.View;
 
+// The tests share the host's static state (culture, dictionaries), so they run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Scada.Server.Modules.ModAutoControl.Tests
 {
     /// <summary>
@@ -61,6 +64,14 @@ namespace Scada.Server.Modules.ModAutoControl.Tests
         public static void PressEnter(this Control control)
         {
             control.Call("OnKeyDown", new KeyEventArgs(Keys.Enter));
+        }
+
+        /// <summary>
+        /// Leaves a control as a user would, which validates what was typed.
+        /// </summary>
+        public static void LeaveBox(this Control control)
+        {
+            control.Call("OnValidating", new System.ComponentModel.CancelEventArgs());
         }
 
         /// <summary>

@@ -15,7 +15,6 @@ namespace Scada.Host
         private static void Main(string[] args)
         {
             string instanceDir = Path.GetFullPath(args.Length > 0 ? args[0] : ".");
-            Application.EnableVisualStyles();
 
             ModAutoControlView moduleView = new()
             {
