@@ -8,13 +8,8 @@ namespace Scada.Lang
     /// <summary>
     /// Represents a dictionary of phrases.
     /// </summary>
-    public class LocaleDict(string key)
+    public class LocaleDict
     {
-        /// <summary>
-        /// Gets the dictionary key.
-        /// </summary>
-        public string Key { get; } = key;
-
         /// <summary>
         /// Gets the phrases accessed by their keys.
         /// </summary>
@@ -60,7 +55,7 @@ namespace Scada.Lang
                 {
                     string dictKey = dictElem.GetAttribute("key");
                     if (!Dictionaries.TryGetValue(dictKey, out LocaleDict dict))
-                        Dictionaries[dictKey] = dict = new LocaleDict(dictKey);
+                        Dictionaries[dictKey] = dict = new LocaleDict();
 
                     foreach (XmlElement phraseElem in dictElem.SelectNodes("Phrase"))
                     {
@@ -83,7 +78,7 @@ namespace Scada.Lang
         /// </summary>
         public static LocaleDict GetDictionary(string key)
         {
-            return Dictionaries.TryGetValue(key, out LocaleDict dict) ? dict : new LocaleDict(key);
+            return Dictionaries.TryGetValue(key, out LocaleDict dict) ? dict : new LocaleDict();
         }
     }
 
