@@ -72,18 +72,8 @@ namespace Scada.Forms
 
                 if (control is ToolStrip toolStrip)
                     TranslateItems(toolStrip.Items, dict);
-                else if (control is ComboBox comboBox && dict.Phrases.TryGetValue(control.Name + ".Items", out string items))
-                    ReplaceItems(comboBox, items.Split(';'));
 
                 TranslateChildren(control.Controls, dict);
-            }
-        }
-
-        private static void ReplaceItems(ComboBox comboBox, string[] items)
-        {
-            for (int i = 0; i < items.Length && i < comboBox.Items.Count; i++)
-            {
-                comboBox.Items[i] = items[i];
             }
         }
 
