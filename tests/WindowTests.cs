@@ -190,6 +190,10 @@ namespace Scada.Server.Modules.ModAutoControl.Tests
             EventConfig saved = Assert.Single(Assert.Single(SaveAndReload().TriggerGroups).Triggers[0].Events);
             Assert.Equal((false, true, 102, 2.5, 200, true, Data.Models.EventTextFormat.AutoText, "Overheat"),
                 (saved.CopyCnlNum, saved.CopyCnlData, saved.CnlNum, saved.CnlVal, saved.Severity, saved.AckRequired, saved.TextFormat, saved.Text));
+
+            // A stored severity that no list item holds still shows its number.
+            ((View.Controls.CtrlTriggerEvent)ctrl).EventConfig = new EventConfig { Severity = 42 };
+            Assert.Equal("42", cbSeverity.Text);
         }
 
         [Fact]

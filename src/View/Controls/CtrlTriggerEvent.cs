@@ -99,8 +99,9 @@ namespace Scada.Server.Modules.ModAutoControl.View.Controls
                 index++;
             }
 
-            // A severity missing from the list leaves nothing selected.
+            // A severity missing from the list leaves nothing selected and shows its number as text.
             cbSeverity.SelectedIndex = -1;
+            cbSeverity.Text = value.ToString();
         }
 
         private void ShowEventConfig(Scada.Server.Modules.ModAutoControl.Config.EventConfig eventConfig)
