@@ -346,6 +346,7 @@ namespace Scada.Server.Modules.ModAutoControl.View.Controls
                 if (cbSeverity.SelectedItem is SeverityItem selectedSeverity)
                 {
                     eventConfig.Severity = selectedSeverity.Value;
+                    cbSeverity.ForeColor = System.Drawing.Color.FromKnownColor(System.Drawing.KnownColor.WindowText);
                     OnObjectChanged(Scada.Forms.TreeUpdateTypes.None);
                 }
                 else
