@@ -328,9 +328,8 @@ namespace Scada.Server.Modules.ModAutoControl.View.Controls
                 OnObjectChanged(TreeUpdateTypes.None);
                 SetControlsVisible();
 
-                cmdValChanged = true;
+                cmdDataChanged = true;
                 // This re-reads the data box under the newly chosen mode, as if focus had left it.
-                // It does nothing unless cmdDataChanged is set.
                 txtCmdData_Validating(null, null); // simulate removal of focus for data conversion
             }
         }
