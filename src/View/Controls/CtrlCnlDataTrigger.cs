@@ -191,7 +191,7 @@ namespace Scada.Server.Modules.ModAutoControl.View.Controls
         {
             if (this.triggerConfig != null)
             {
-                var frmConditionEdit = new FrmConditionEdit() { Condition = this.triggerConfig.CnlValCond };
+                using var frmConditionEdit = new FrmConditionEdit() { Condition = this.triggerConfig.CnlValCond };
                 if (frmConditionEdit.ShowDialog() == DialogResult.OK)
                 {
                     this.txtCnlValCond.Text = this.triggerConfig.CnlValCond.ToString();

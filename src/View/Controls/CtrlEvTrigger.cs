@@ -201,7 +201,7 @@ namespace Scada.Server.Modules.ModAutoControl.View.Controls
         {
             if (this.triggerConfig != null)
             {
-                var frmConditionEdit = new FrmConditionEdit() { Condition = this.triggerConfig.CnlValCond };
+                using var frmConditionEdit = new FrmConditionEdit() { Condition = this.triggerConfig.CnlValCond };
                 if (frmConditionEdit.ShowDialog() == DialogResult.OK)
                 {
                     // The text is reread from the trigger's own condition, the object that was

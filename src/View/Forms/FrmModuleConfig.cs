@@ -814,7 +814,8 @@ namespace Scada.Server.Modules.ModAutoControl.View.Forms
         /// </summary>
         private void btnOptions_Click(object sender, EventArgs e)
         {
-            if (new FrmGeneralOptions(config.GeneralOptions).ShowDialog() == DialogResult.OK)
+            using FrmGeneralOptions frmGeneralOptions = new(config.GeneralOptions);
+            if (frmGeneralOptions.ShowDialog() == DialogResult.OK)
             {
                 // The options are marked modified only when the dialog is confirmed with OK.
                 Modified = true;
