@@ -83,8 +83,15 @@ namespace Scada.Forms.Forms
                 return false;
             }
 
-            Range?.Clear();
-            values.ToList().ForEach(v => Range?.Add(v));
+            if (Range != null)
+            {
+                Range.Clear();
+                foreach (int value in values)
+                {
+                    Range.Add(value);
+                }
+            }
+
             return true;
         }
     }
@@ -122,7 +129,7 @@ namespace Scada.Forms.Forms
         public int SelectedID { get; set; }
 
         /// <summary>
-        /// Gets or sets the keys of the selected items in multiple selection; the getter returns a new list.
+        /// Gets or sets the keys of the selected items in multiple selection; OK sets a new list.
         /// </summary>
         public ICollection<int> SelectedIDs { get; set; }
 
