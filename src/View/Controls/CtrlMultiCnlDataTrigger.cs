@@ -14,7 +14,6 @@ namespace Scada.Server.Modules.ModAutoControl.View.Controls
     internal partial class CtrlMultiCnlDataTrigger : UserControl
     {
         private MultiCnlDataTriggerConfig triggerConfig;        // the edited trigger
-        private Scada.Data.Models.ConfigDataset configDataset;  // the configuration database
 
         /// <summary>
         /// Initializes a new instance of the class.
@@ -24,7 +23,7 @@ namespace Scada.Server.Modules.ModAutoControl.View.Controls
             InitializeComponent();
 
             this.triggerConfig = null;
-            this.configDataset = null;
+            ConfigDataset = null;
         }
 
         /// <summary>
@@ -52,17 +51,7 @@ namespace Scada.Server.Modules.ModAutoControl.View.Controls
         /// Gets or sets the configuration database, passed to the condition editor.
         /// </summary>
         [Browsable(false)]
-        public Scada.Data.Models.ConfigDataset ConfigDataset
-        {
-            get
-            {
-                return this.configDataset;
-            }
-            set
-            {
-                this.configDataset = value;
-            }
-        }
+        public Scada.Data.Models.ConfigDataset ConfigDataset { get; set; }
 
         /// <summary>
         /// Displays the trigger configuration.
@@ -167,7 +156,7 @@ namespace Scada.Server.Modules.ModAutoControl.View.Controls
             if (this.triggerConfig != null)
             {
                 // With no condition supplied, the dialog creates a new one.
-                var frmCnlConditionEdit = new FrmCnlConditionEdit() { ConfigDataset = this.configDataset };
+                var frmCnlConditionEdit = new FrmCnlConditionEdit() { ConfigDataset = ConfigDataset };
                 if (frmCnlConditionEdit.ShowDialog() == DialogResult.OK)
                 {
                     this.triggerConfig.Conditions.Add(frmCnlConditionEdit.Condition);
@@ -189,7 +178,7 @@ namespace Scada.Server.Modules.ModAutoControl.View.Controls
                 var frmCnlConditionEdit = new FrmCnlConditionEdit()
                 {
                     Condition = cnlCondition,
-                    ConfigDataset = this.configDataset
+                    ConfigDataset = ConfigDataset
                 };
 
                 if (frmCnlConditionEdit.ShowDialog() == DialogResult.OK)
