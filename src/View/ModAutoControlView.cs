@@ -21,7 +21,7 @@ namespace Scada.Server.Modules.ModAutoControl.View
             // prefix.
             CanShowProperties = true;
             RequireRegistration = true;
-            ProductCode = "ModAutoControl";
+            ProductCode = ModuleUtils.ModuleCode;
         }
 
 
@@ -59,7 +59,7 @@ namespace Scada.Server.Modules.ModAutoControl.View
         {
             // A failed load is only reported. Init still runs against whatever dictionaries are
             // loaded.
-            if (!Locale.LoadDictionaries(AppDirs.LangDir, "ModAutoControl", out string errMsg))
+            if (!Locale.LoadDictionaries(AppDirs.LangDir, ModuleUtils.ModuleCode, out string errMsg))
                 ScadaUiUtils.ShowError(errMsg);
 
             ModulePhrases.Init();

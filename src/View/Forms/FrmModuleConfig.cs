@@ -71,7 +71,7 @@ namespace Scada.Server.Modules.ModAutoControl.View.Forms
             ArgumentNullException.ThrowIfNull(configDataset, nameof(configDataset));
             ArgumentNullException.ThrowIfNull(appDirs, nameof(appDirs));
 
-            configFileName = Path.Combine(appDirs.ConfigDir, "ModAutoControl.xml");
+            configFileName = Path.Combine(appDirs.ConfigDir, ModuleConfig.DefaultFileName);
             config = new ModuleConfig();
             configCopy = null;
             modified = false;
