@@ -195,7 +195,7 @@ namespace Scada.Server.Modules.ModAutoControl.View.Controls
             AutoScaleDimensions = new SizeF(7F, 15F);
             AutoScaleMode = AutoScaleMode.Font;
             Controls.Add(gbTriggerGroup);
-            Name = "CtrlTiggerGroup";
+            Name = "CtrlTriggerGroup";
             Size = new Size(404, 462);
             gbTriggerGroup.ResumeLayout(false);
             gbTriggerGroup.PerformLayout();
