@@ -186,8 +186,7 @@ namespace Scada.Server.Modules.ModAutoControl.View.Controls
         public event EventHandler<ObjectChangedEventArgs> ObjectChanged;
 
 
-        // Controls events
-        #region -
+        #region Controls events
 
         private void numCnlNum_ValueChanged(object sender, EventArgs e)
         {
@@ -284,7 +283,7 @@ namespace Scada.Server.Modules.ModAutoControl.View.Controls
             }
         }
 
-        private void chkCmdSendOnFiring_CheckedChanged(object sender, EventArgs e)
+        private void chkSendOnFiring_CheckedChanged(object sender, EventArgs e)
         {
             if (commandConfig != null)
             {
@@ -293,7 +292,7 @@ namespace Scada.Server.Modules.ModAutoControl.View.Controls
             }
         }
 
-        private void chkCmdSendOnNorm_CheckedChanged(object sender, EventArgs e)
+        private void chkSendOnNorm_CheckedChanged(object sender, EventArgs e)
         {
             if (commandConfig != null)
             {
@@ -430,8 +429,7 @@ namespace Scada.Server.Modules.ModAutoControl.View.Controls
         #endregion
 
 
-        // Component designer
-        #region -
+        #region Component designer
 
         private IContainer components = null;
         private GroupBox gbCommand;
@@ -672,7 +670,7 @@ namespace Scada.Server.Modules.ModAutoControl.View.Controls
             chkSendOnNorm.TabIndex = 14;
             chkSendOnNorm.Text = "On normalization";
             chkSendOnNorm.UseVisualStyleBackColor = true;
-            chkSendOnNorm.CheckedChanged += chkCmdSendOnNorm_CheckedChanged;
+            chkSendOnNorm.CheckedChanged += chkSendOnNorm_CheckedChanged;
             // 
             // chkSendOnFiring
             // 
@@ -684,7 +682,7 @@ namespace Scada.Server.Modules.ModAutoControl.View.Controls
             chkSendOnFiring.TabIndex = 13;
             chkSendOnFiring.Text = "On firing";
             chkSendOnFiring.UseVisualStyleBackColor = true;
-            chkSendOnFiring.CheckedChanged += chkCmdSendOnFiring_CheckedChanged;
+            chkSendOnFiring.CheckedChanged += chkSendOnFiring_CheckedChanged;
             // 
             // numDelay
             // 
