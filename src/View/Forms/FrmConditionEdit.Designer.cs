@@ -78,7 +78,7 @@ namespace Scada.Server.Modules.ModAutoControl.View.Forms
             ShowInTaskbar = false;
             StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             Text = "Edit Condition";
-            Load += FrmCondition_Load;
+            Load += FrmConditionEdit_Load;
             ResumeLayout(false);
         }
 

@@ -27,7 +27,7 @@ namespace Scada.Server.Modules.ModAutoControl.View.Forms
         public Condition Condition { get; set; }
 
 
-        private void FrmCondition_Load(object sender, EventArgs e)
+        private void FrmConditionEdit_Load(object sender, EventArgs e)
         {
             FormTranslator.Translate(this, GetType().FullName);
             FormTranslator.Translate(ctrlCondition, ctrlCondition.GetType().FullName);
