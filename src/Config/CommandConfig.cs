@@ -81,7 +81,7 @@ internal class CommandConfig : ITreeNode
     public double CmdVal { get; set; }
 
     /// <summary>
-    /// Raw command data is gets or sets.
+    /// Gets or sets raw command data.
     /// <para>Gets or sets raw command data.</para>
     /// </summary>
     public byte[] CmdData { get; set; }

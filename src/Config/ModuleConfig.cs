@@ -20,7 +20,7 @@ internal class ModuleConfig : ModuleConfigBase, ITreeNode
 
     /// <summary>
     /// Gets the general options.
-    /// <para>Gets the general's options.</para>
+    /// <para>Gets the general options.</para>
     /// </summary>
     public GeneralOptions GeneralOptions { get; private set; }
 

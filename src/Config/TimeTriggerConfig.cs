@@ -32,8 +32,8 @@ internal class TimeTriggerConfig : TriggerConfig
     public TimeMode Mode { get; set; }
 
     /// <summary>
-    /// Gets the list of tags indicating on which days of the week the trigger is executed.
-    /// <para>Gets a list of tags on which days of the week the trigger is executed.</para>
+    /// Gets the flags indicating on which days of the week the trigger is executed.
+    /// <para>Gets the flags of the days of the week on which the trigger is executed.</para>
     /// </summary>
     public bool[] DaysOfWeek { get; private set; }
 
