@@ -5,7 +5,7 @@ using Xunit;
 namespace Scada.Server.Modules.ModAutoControl.Tests
 {
     /// <summary>
-    /// Tests of the configuration file (J18) and the channel filter (J19).
+    /// Tests of the configuration file and the channel filter.
     /// </summary>
     public class ConfigTests
     {

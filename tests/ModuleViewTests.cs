@@ -6,7 +6,7 @@ using Xunit;
 namespace Scada.Server.Modules.ModAutoControl.Tests
 {
     /// <summary>
-    /// Tests of what the host reads from the module view (J1, J2).
+    /// Tests of what the host reads from the module view.
     /// </summary>
     public class ModuleViewTests
     {

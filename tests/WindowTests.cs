@@ -6,7 +6,7 @@ using Xunit;
 namespace Scada.Server.Modules.ModAutoControl.Tests
 {
     /// <summary>
-    /// Tests of the configuration window driven as a user drives it (J3, J4, J8, J11-J13, J15, J17).
+    /// Tests of the configuration window driven as a user drives it.
     /// </summary>
     public sealed class WindowTests : IDisposable
     {
