@@ -1,7 +1,6 @@
 using System.Reflection;
 using Scada.Data.Entities;
 using Scada.Data.Models;
-using Scada.Lang;
 using Scada.Server.Modules.ModAutoControl.View;
 
 // The tests share the host's static state (culture, dictionaries), so they run one at a time.
@@ -16,8 +15,7 @@ namespace Scada.Server.Modules.ModAutoControl.Tests
     {
         static TestUtils()
         {
-            Locale.LoadDictionaries(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Lang"), "ModAutoControl", out _);
-            ModulePhrases.Init();
+            new ModAutoControlView { AppDirs = new AppDirs(AppDomain.CurrentDomain.BaseDirectory) }.LoadDictionaries();
         }
 
         /// <summary>
